@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Windows.Forms;
@@ -34,16 +35,22 @@ namespace Product_Info_Checker.Tests {
             form.Dispose();
         }
 
-        static void Sql(string sql)
+        static void Sql(string sql, params object[] values)
         {
-            Assert.True(MySQLFunction.setdb(sql));
+            var names = new List<string>();
+            var texts = new List<string>();
+            for (int i = 0; i < values.Length; i++) {
+                names.Add("p" + i);
+                texts.Add(values[i].ToString());
+            }
+            Assert.True(MySQLFunction.setdb(sql, names, texts));
         }
 
         static void Product(int wid, string name, string barcode, string clientbarcode, string packbarcode, int ispackage = 0)
         {
-            Sql("INSERT INTO `product` (`wid`, `product`, `barcode`, `clientbarcode`, `packbarcode`, `departmentid`, `categoryid`, `brandid`) VALUES (" +
-                wid + ", '" + name + "', '" + barcode + "', '" + clientbarcode + "', '" + packbarcode + "', 1, 1, 1)");
-            Sql("INSERT INTO `branchprice` VALUES (" + wid + ", 1, 45.50, 42.00, " + ispackage + "), (" + wid + ", 2, 99.00, 88.00, 0)");
+            Sql("INSERT INTO `product` (`wid`, `product`, `barcode`, `clientbarcode`, `packbarcode`, `departmentid`, `categoryid`, `brandid`) VALUES (@p0, @p1, @p2, @p3, @p4, 1, 1, 1)",
+                wid, name, barcode, clientbarcode, packbarcode);
+            Sql("INSERT INTO `branchprice` VALUES (@p0, 1, 45.50, 42.00, @p1), (@p0, 2, 99.00, 88.00, 0)", wid, ispackage);
         }
 
         string Text(string control)
