@@ -55,7 +55,7 @@ namespace Product_Info_Checker
             catch (MySqlException)
             {
                 MessageBox.Show("Failed to connect to the mysql database.", "Database Connection Problem");
-
+                sql_connection = null;
             }
             return sql_connection;
         }

@@ -146,7 +146,7 @@ namespace Product_Info_Checker {
 
             // Only the first row is used. A product with several matching branchprice rows still
             // shows one price.
-            if (productdt.Rows.Count > 0) {
+            if (productdt != null && productdt.Rows.Count > 0) {
                 SetInfoLabels(productdt);
 
                 if (GlobalVariable.showpromoqty) {
@@ -320,6 +320,11 @@ namespace Product_Info_Checker {
                                 AND ( `clientbarcode` = @barcode_d OR `clientbarcode2` = @barcode_d ) ",
                 new List<string> { "barcode_d"},
                 new List<string> { barcode_d });
+
+            // A failed connection was already shown; the product query then shows it as not found.
+            if (productdt == null) {
+                return WID;
+            }
 
             if (productdt.Rows.Count > 0) {
                 WID = Convert.ToInt64(productdt.Rows[0]["wid"]);

@@ -84,6 +84,21 @@ namespace Product_Info_Checker.Tests {
 
             form.ProductSearch("1002");
             Assert.Equal("No Product Found.", Text("lblProductName"));
+
+            form.ProductSearch("1001");
+            GlobalVariable.password = "wrong";
+            using (var closeMessageBoxes = new Timer { Interval = 200, Enabled = true }) {
+                closeMessageBoxes.Tick += (sender, e) => {
+                    foreach (Form open in Application.OpenForms) {
+                        if (open.Modal) {
+                            open.Close();
+                            break;
+                        }
+                    }
+                };
+                form.ProductSearch("1001");
+            }
+            Assert.Equal("No Product Found.", Text("lblProductName"));
         }
 
         [Fact]
