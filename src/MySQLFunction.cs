@@ -64,13 +64,12 @@ namespace Product_Info_Checker
             DataTable dt = new DataTable();
             // No null check here, so a failed connection surfaces from Fill rather than as an
             // empty table.
-            MySqlConnection c = connecttoSQL();
+            using (MySqlConnection c = connecttoSQL())
             using (MySqlDataAdapter da = new MySqlDataAdapter(new MySqlCommand(SQL, c)))
             {
                 da.Fill(dt);
             }
 
-            c.Close();
             return dt;
         }
 
@@ -78,10 +77,11 @@ namespace Product_Info_Checker
         {
             try
             {
-                var c = connecttoSQL();
-                new MySqlCommand(SQL, c).ExecuteNonQuery();
+                using (var c = connecttoSQL())
+                {
+                    new MySqlCommand(SQL, c).ExecuteNonQuery();
+                }
 
-                c.Close();
                 return true;
             }
             catch (Exception ex)
@@ -112,12 +112,12 @@ namespace Product_Info_Checker
                 sqlCom.Parameters.AddWithValue(parameters[i], values[i]);
             }
 
+            using (c)
             using (MySqlDataAdapter da = new MySqlDataAdapter(sqlCom))
             {
                 da.Fill(dt);
             }
 
-            c.Close();
             return dt;
         }
 
@@ -129,17 +129,18 @@ namespace Product_Info_Checker
         {
             try
             {
-                var c = connecttoSQL();
-                var cmd = new MySqlCommand(SQL, c);
-
-                for (int i = 0; i < parameters.Count; i++)
+                using (var c = connecttoSQL())
                 {
-                    cmd.Parameters.AddWithValue(parameters[i], values[i]);
+                    var cmd = new MySqlCommand(SQL, c);
+
+                    for (int i = 0; i < parameters.Count; i++)
+                    {
+                        cmd.Parameters.AddWithValue(parameters[i], values[i]);
+                    }
+
+                    cmd.ExecuteNonQuery();
                 }
 
-                cmd.ExecuteNonQuery();
-
-                c.Close();
                 return true;
             }
             catch (Exception ex)
