@@ -163,8 +163,7 @@ namespace Product_Info_Checker {
                         string settings_query = "SELECT usewebapi FROM possettings";
                         DataTable dt = MySQLFunction.getdb(settings_query);
 
-                        // If possettings exists but has no rows, no promo query runs at all and
-                        // the promo labels keep whatever the previous scan left.
+                        // If possettings exists but has no rows, usewebapi counts as 0.
                         if (dt.Rows.Count > 0) {
                             if (Convert.ToInt32(dt.Rows[0]["usewebapi"]) == 1) {
                                 GetPromotQtyv5(wid);
@@ -172,6 +171,9 @@ namespace Product_Info_Checker {
                             else {
                                 GetPromotQtyv4(wid);
                             }
+                        }
+                        else {
+                            GetPromotQtyv4(wid);
                         }
                     }
                     else {
