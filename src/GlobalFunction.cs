@@ -37,7 +37,7 @@ namespace Product_Info_Checker {
         public static void CheckForUpdates(Form form)
         {
             frmLoad loadForm = new frmLoad("Checking for Updates...", "Loading Screen");
-            loadForm.BackgroundWorker.DoWork += delegate (object sender1, System.ComponentModel.DoWorkEventArgs e1) {
+            loadForm.BackgroundWorker.DoWork += delegate (object sender, System.ComponentModel.DoWorkEventArgs e) {
                 using (var updater = new AppUpdater()) {
                     updater.ManualUpdate = true;
                     updater.Url = GlobalVariable.UpdaterUrl;
