@@ -103,11 +103,11 @@ namespace Product_Info_Checker {
         {
             e.Handled = ! (char.IsDigit(e.KeyChar) || char.IsControl(e.KeyChar));
 
-            if (e.KeyChar == (char)13) {
+            if (e.KeyChar == (char)Keys.Enter) {
                 e.Handled = true;
             }
 
-            if (e.KeyChar == (char)13 && string.IsNullOrEmpty(txtBarcode.Text) == false) {
+            if (e.KeyChar == (char)Keys.Enter && string.IsNullOrEmpty(txtBarcode.Text) == false) {
                 ProductSearch(txtBarcode.Text);
             }
         }
