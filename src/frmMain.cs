@@ -297,8 +297,7 @@ namespace Product_Info_Checker {
             else {
                 decimal promoprice = Convert.ToDecimal(haspromodt.Rows[0]["Promo Price"]);
 
-                decimal tbp = (promoqty * promoprice);
-                lblWPrice.Text = "P" + tbp.ToString("N2");
+                lblWPrice.Text = "P" + (promoqty * promoprice).ToString("N2");
                 lblQty.Text = "For " + promoqty.ToString("N0") + " pcs";
 
             }
