@@ -461,10 +461,10 @@ namespace Product_Info_Checker {
                 grp.Dispose();
 
 
-                float f1 = control.Width / realsize.Width;
-                float f2 = control.Height / realsize.Height;
+                float widthFactor = control.Width / realsize.Width;
+                float heightFactor = control.Height / realsize.Height;
 
-                float factor = f1 > f2 ? f2 : f1;
+                float factor = widthFactor > heightFactor ? heightFactor : widthFactor;
 
                 // The price labels keep their designed font. Their two-line text is set later, so
                 // fitting to the placeholder would mis-size them.
