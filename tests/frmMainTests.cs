@@ -58,7 +58,7 @@ namespace Product_Info_Checker.Tests {
             return form.Controls[control].Text;
         }
 
-        #region Jobs
+        #region Screen
 
         [Fact]
         public void Start_ReadsSettingsFileAndConnects()
@@ -135,7 +135,7 @@ namespace Product_Info_Checker.Tests {
 
         #endregion
 
-        #region Rules
+        #region Queries
 
         [Theory]
         [InlineData("12345678901234", "Exact")]
